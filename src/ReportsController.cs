@@ -22,13 +22,13 @@ namespace RestServiceWithCORS.Controllers
         /// </summary>
         static ReportsController()
         {
-            var reportsPath = System.Web.HttpContext.Current.Server.MapPath("~/");
+            var appPath = System.Web.HttpContext.Current.Server.MapPath("~/");
 
-            string appDataPath = Path.Combine(reportsPath, "Reports");
+            string reportsPath = Path.Combine(appPath, "Reports");
 
             // A name that matches no file under Reports is then tried as a type name.
             var reportSourceResolver =
-                            new ReportFileResolver(appDataPath)
+                            new ReportFileResolver(reportsPath)
                                 .AddFallbackResolver(new ReportTypeResolver());
 
             configurationInstance =
